@@ -88,7 +88,7 @@ namespace DesktopBarrier.Tests
 		static readonly string[] Boxes = { "chkSturtupShortcut", "chkAppStartBarrier", "chkDispHide", "chkDispTopMost" };
 		
 		[Fact]
-		public void J1_StartsWithDefaultsWithoutSettingFile()
+		public void StartsWithDefaultsWithoutSettingFile()
 		{
 			frmMain form = Open();
 			Assert.Equal(new[] { true, false, false, false }, Boxes.Select(name => Box(form, name).Checked));
@@ -96,7 +96,7 @@ namespace DesktopBarrier.Tests
 		}
 		
 		[Fact]
-		public void J2_SettingsAreKeptOverClose()
+		public void SettingsAreKeptOverClose()
 		{
 			frmMain form = Open();
 			Box(form, "chkSturtupShortcut").Checked = false;
@@ -110,7 +110,7 @@ namespace DesktopBarrier.Tests
 		}
 		
 		[Fact]
-		public void J3_BarrierOnAndOff()
+		public void BarrierOnAndOff()
 		{
 			frmMain form = Open();
 			string[] hidden = Boxes.Concat(new[] { "btnChangeSize", "palWebPage" }).ToArray();
@@ -135,7 +135,7 @@ namespace DesktopBarrier.Tests
 		}
 		
 		[Fact]
-		public void J4_WallShowsVeilOrWallpaper()
+		public void WallShowsVeilOrWallpaper()
 		{
 			string image = Path.GetTempFileName();
 			new Bitmap(4, 3).Save(image);
@@ -169,7 +169,7 @@ namespace DesktopBarrier.Tests
 		}
 		
 		[Fact]
-		public void J5_BarrierAtStart()
+		public void BarrierAtStart()
 		{
 			frmMain form = Open();
 			Box(form, "chkAppStartBarrier").Checked = true;
@@ -183,7 +183,7 @@ namespace DesktopBarrier.Tests
 		}
 		
 		[Fact]
-		public void J6_StartupShortcutWrittenAndRemoved()
+		public void StartupShortcutWrittenAndRemoved()
 		{
 			frmMain form = Open();
 			form.Close();
@@ -199,7 +199,7 @@ namespace DesktopBarrier.Tests
 		}
 		
 		[Fact]
-		public void J7_CompactAndExpand()
+		public void CompactAndExpand()
 		{
 			frmMain form = Open();
 			Size size = form.Size;
@@ -216,7 +216,7 @@ namespace DesktopBarrier.Tests
 		}
 		
 		[Fact]
-		public void J8_AlwaysOnTop()
+		public void AlwaysOnTop()
 		{
 			frmMain form = Open();
 			Box(form, "chkDispTopMost").Checked = true;
