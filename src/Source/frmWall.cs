@@ -47,8 +47,7 @@ namespace DesktopBarrier
 			
 			int sx, sy;
 			
-			System.Drawing.Rectangle mainScreen = Screen.PrimaryScreen.Bounds;
-			sx = mainScreen.Width;
+			sx = Screen.PrimaryScreen.Bounds.Width;
 			sy = Screen.PrimaryScreen.Bounds.Height;
 			
 			Size = new System.Drawing.Size(sx, sy);
