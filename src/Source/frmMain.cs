@@ -35,17 +35,17 @@ namespace DesktopBarrier
 			try
 			{
 				// ファイルストリームを開く
-				FileStream fileStreamOut = new FileStream(settingFilePath, FileMode.Open, FileAccess.Read);
+				FileStream fileStreamIn = new FileStream(settingFilePath, FileMode.Open, FileAccess.Read);
 				
 				// 設定値を読み込むオブジェクト
-				BinaryReader readerOut = new BinaryReader(fileStreamOut);
+				BinaryReader readerIn = new BinaryReader(fileStreamIn);
 				
 				// 設定値を読み込んで構造体を再構築する
 				DesktopBarrierSetting state;
-				state.chkSturtupShortcut	= readerOut.ReadBoolean();
-				state.chkAppStartBarrier	= readerOut.ReadBoolean();
-				state.chkDispHide			= readerOut.ReadBoolean();
-				state.chkDispTopMost		= readerOut.ReadBoolean();
+				state.chkSturtupShortcut	= readerIn.ReadBoolean();
+				state.chkAppStartBarrier	= readerIn.ReadBoolean();
+				state.chkDispHide			= readerIn.ReadBoolean();
+				state.chkDispTopMost		= readerIn.ReadBoolean();
 				
 				chkSturtupShortcut.Checked	= state.chkSturtupShortcut;
 				chkAppStartBarrier.Checked	= state.chkAppStartBarrier;
@@ -53,7 +53,7 @@ namespace DesktopBarrier
 				chkDispHide.Checked			= state.chkDispHide;
 				
 				// ファイルストリームを閉じる
-				fileStreamOut.Close();
+				fileStreamIn.Close();
 			}
 			catch
 			{
